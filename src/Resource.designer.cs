@@ -1,0 +1,11 @@
+namespace CamisaLiverpool
+{
+	public class Resource : global::_Microsoft.Android.Resource.Designer.ResourceConstant
+	{
+		
+		public Resource() : 
+				base()
+		{
+		}
+	}
+}
