@@ -6,6 +6,7 @@ public static class MauiProgram
     {
         var builder = MauiApp.CreateBuilder();
         builder.UseMauiApp<App>();
+        builder.Services.AddSingleton<IScreenshotService, ScreenshotService>();
         return builder.Build();
     }
 }

@@ -33,7 +33,11 @@ public class AppTests
     static Page Open(string culture, params string[] buttons)
     {
         Start(culture);
-        return buttons.Select(Tap).LastOrDefault(Navigation.CurrentPage);
+        foreach (var button in buttons)
+        {
+            Tap(button);
+        }
+        return Navigation.CurrentPage;
     }
 
     [Fact]
@@ -44,5 +48,37 @@ public class AppTests
         Assert.IsType<MainPage>(Navigation.RootPage);
         Assert.Same(Navigation.RootPage, Navigation.CurrentPage);
         Assert.Equal(WindowManagerFlags.Fullscreen, activity.Window.Attributes.Flags);
+    }
+
+    [Fact]
+    public void Camisa_ShareShowsTypedNameAndNumberInLabelsWithoutButtons()
+    {
+        var camisa = Open("en-US", "btn2024", "btnHome");
+        camisa.FindByName<Entry>("Entry_name").Text = "SALAH";
+        camisa.FindByName<Entry>("Entry_nro").Text = "11";
+
+        // Share waits for ever on its alert here, once the device's capture has failed.
+        SynchronizationContext.SetSynchronizationContext(null);
+        Tap("Btn_Share");
+
+        Assert.True(camisa.FindByName<Label>("Label_name").IsVisible);
+        Assert.Equal("SALAH", camisa.FindByName<Label>("Label_name").Text);
+        Assert.Equal("11", camisa.FindByName<Label>("Label_nro").Text);
+        Assert.False(camisa.FindByName<Entry>("Entry_name").IsVisible);
+        Assert.False(camisa.FindByName<Entry>("Entry_nro").IsVisible);
+        Assert.False(camisa.FindByName<Button>("Btn_Save").IsVisible);
+        Assert.False(camisa.FindByName<Button>("Btn_Voltar").IsVisible);
+    }
+
+    [Fact]
+    public async Task ScreenshotService_SavesImageIntoGalleryFolder()
+    {
+        Start("en-US");
+        var service = MauiApplication.Current.Services.GetRequiredService<IScreenshotService>();
+
+        await service.SaveImageToGallery([1, 2, 3], "screenshot_test.jpg");
+
+        string pictures = Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryPictures).AbsolutePath;
+        Assert.Equal([1, 2, 3], File.ReadAllBytes(Path.Combine(pictures, "screenshot_test.jpg")));
     }
 }
