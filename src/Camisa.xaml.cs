@@ -65,7 +65,7 @@ public partial class Camisa : ContentPage
             catch (Exception)
             {
                 await DisplayAlert("Error", "Ih Rapaz... something went wrong, restart your device and try again", "OK");
-                Application.Current.MainPage = new Menu(year, idioma);
+                Application.Current.MainPage = new NavigationPage(new Menu(year, idioma));
             }
         }
 
@@ -85,7 +85,7 @@ public partial class Camisa : ContentPage
         if (permissionsGranted)
         {
             // Runs only after storage permission is granted. If it is refused, nothing is captured
-            // or saved, yet the lines below still show the success alert and the interstitial.
+            // or saved, and the success alert below is not shown.
             byte[] imageBytes = await _screenshotService.CaptureScreenshotAsync();
             string fileName = $"screenshot_{DateTime.Now:yyyyMMdd_HHmmss}.jpg";
             await _screenshotService.SaveImageToGallery(imageBytes, fileName);
@@ -96,7 +96,10 @@ public partial class Camisa : ContentPage
         Btn_Share.IsVisible = true;
         Btn_Voltar.IsVisible = true;
         admob.IsVisible = true;
-        await DisplayAlert("Sucesss", sucessMessage, "OK");
+        if (permissionsGranted)
+        {
+            await DisplayAlert("Sucesss", sucessMessage, "OK");
+        }
         Plugin.MauiMTAdmob.CrossMauiMTAdmob.Current.ShowInterstitial();
     }
 
