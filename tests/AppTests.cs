@@ -40,6 +40,8 @@ public class AppTests
         return Navigation.CurrentPage;
     }
 
+    static string Text(Page page, string button) => page.FindByName<Button>(button).Text;
+
     [Fact]
     public void Start_ShowsMainPageInNavigationPageFullScreen()
     {
@@ -48,6 +50,112 @@ public class AppTests
         Assert.IsType<MainPage>(Navigation.RootPage);
         Assert.Same(Navigation.RootPage, Navigation.CurrentPage);
         Assert.Equal(WindowManagerFlags.Fullscreen, activity.Window.Attributes.Flags);
+    }
+
+    [Fact]
+    public void MainPage_SeasonButtonOpensMenuOfThatSeason()
+    {
+        var menu = Open("en-US", "btn2024");
+
+        Assert.IsType<Menu>(menu);
+        Assert.Equal(["Home", "Away", "Third", "Back"], new[] { "btnHome", "btnAway", "btnThird", "BotaoVoltar" }.Select(b => Text(menu, b)));
+        Assert.Equal("#2B2B29", menu.FindByName<Button>("btnAway").BackgroundColor.ToArgbHex());
+        Assert.True(menu.FindByName<Picker>("PickerFont").IsVisible);
+    }
+
+    [Theory]
+    [InlineData("en-US", "Classics", "Back", "Home", "Save", "PUT YOUR NAME HERE")]
+    [InlineData("es-ES", "Clásicos", "Volver", "Local", "Guardar", "INTRODUZCA SU NOMBRE AQUI")]
+    [InlineData("fr-FR", "Clássicos", "Voltar", "Tradicional", "Salvar", "DIGITE SEU NOME AQUI")]
+    public void Pages_ShowTheTextsOfTheDeviceLanguage(string culture, string classics, string back, string home, string save, string name)
+    {
+        Assert.Equal(classics, Text(Open(culture), "btnClassicos"));
+        var classicos = Tap("btnClassicos");
+        Assert.IsType<Classicos>(classicos);
+        Assert.Equal(back, Text(classicos, "BotaoVoltar"));
+        Assert.Equal(home, Text(Tap("btn2019"), "btnHome"));
+        var camisa = Tap("btnHome");
+        Assert.Equal(save, Text(camisa, "Btn_Save"));
+        Assert.Equal(name, camisa.FindByName<Entry>("Entry_name").Text);
+    }
+
+    [Fact]
+    public void Classicos_SeasonOpensItsMenuAndBackReturnsToMainPage()
+    {
+        var menu = Open("en-US", "btnClassicos", "btn1989");
+
+        Assert.IsType<Menu>(menu);
+        Assert.False(menu.FindByName<Picker>("PickerFont").IsVisible);
+        Assert.Equal("#CE1021", menu.FindByName<Button>("btnAway").BorderColor.ToArgbHex());
+        Assert.IsType<Classicos>(Tap("BotaoVoltar"));
+        Assert.Same(Navigation.RootPage, Tap("BotaoVoltar"));
+    }
+
+    [Fact]
+    public void Classicos_LoadsTheInterstitialOnceAndShowsItAfterEachSeason()
+    {
+        Open("en-US", "btnClassicos");
+        var console = new StringWriter();
+        Console.SetOut(console);
+
+        Tap("btn2004");
+        Tap("BotaoVoltar");
+        Tap("btn2000");
+
+        var calls = console.ToString().Split('\n');
+        Assert.Single(calls, line => line.StartsWith("ads: LoadInterstitial"));
+        Assert.Equal(2, calls.Count(line => line.StartsWith("ads: ShowInterstitial")));
+    }
+
+    [Fact]
+    public void Menu_PremiereLeagueLetteringOpensCamisaWithLeagueFont()
+    {
+        var menu = Open("en-US", "btn2023");
+        menu.FindByName<Picker>("PickerFont").SelectedIndex = 1;
+
+        var camisa = Tap("btnAway");
+
+        Assert.Equal("away23.png", ((FileImageSource)camisa.BackgroundImageSource).File);
+        Assert.Equal("PL2024", camisa.FindByName<Entry>("Entry_name").FontFamily);
+        Assert.Equal("PL2024", camisa.FindByName<Label>("Label_nro").FontFamily);
+    }
+
+    [Fact]
+    public void Menu_BackFromModernSeasonOpensNewMainPage()
+    {
+        Open("en-US", "btn2020", "BotaoVoltar");
+
+        Assert.IsType<MainPage>(Navigation.CurrentPage);
+        Assert.Equal(3, Navigation.Navigation.NavigationStack.Count);
+    }
+
+    [Theory]
+    [InlineData("btnClassicos btn1989 btnAway", "#FFFFFF", "#CE1021", "Liverpool90")]
+    [InlineData("btn2021 btnHome", "home21.png", "#FFFFFF", "Liverpoll18")]
+    [InlineData("btn2024 btnAway", "#2B2B29", "#FFFFFF", "Liverpoll23")]
+    public void Camisa_SetsBackgroundColourAndLetteringOfSeasonAndKit(string buttons, string background, string colour, string font)
+    {
+        var camisa = Open("en-US", buttons.Split(' '));
+
+        Assert.IsType<Camisa>(camisa);
+        Assert.Equal(background, camisa.BackgroundImageSource is FileImageSource image ? image.File : camisa.BackgroundColor.ToArgbHex());
+        foreach (var name in new[] { "Entry_name", "Label_name", "Entry_nro", "Label_nro" })
+        {
+            var text = camisa.FindByName<ITextStyle>(name);
+            Assert.Equal(colour, text.TextColor.ToArgbHex());
+            Assert.Equal(font, text.Font.Family);
+        }
+    }
+
+    [Theory]
+    [InlineData("btn2020 btnHome", 4)]
+    [InlineData("btnClassicos btn1983 btnHome", 3)]
+    public void Camisa_BackOpensNewMenuFrom2020OnElsePops(string buttons, int pages)
+    {
+        Open("en-US", buttons.Split(' '));
+
+        Assert.IsType<Menu>(Tap("Btn_Voltar"));
+        Assert.Equal(pages, Navigation.Navigation.NavigationStack.Count);
     }
 
     [Fact]
