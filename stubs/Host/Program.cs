@@ -15,17 +15,19 @@ while (Console.ReadLine() is string line)
     var page = TopPage();
     var button = page.GetVisualTreeDescendants().OfType<Button>().FirstOrDefault(b => b.IsVisible && b.Text == line);
     int equals = line.IndexOf('=');
+    var named = equals > 0 ? page.FindByName<object>(line[..equals]) : null;
+    string value = line[(equals + 1)..];
     if (button != null)
     {
         button.SendClicked();
     }
-    else if (equals > 0 && page.FindByName<object>(line[..equals]) is Entry entry)
+    else if (named is Entry entry)
     {
-        entry.Text = line[(equals + 1)..];
+        entry.Text = value;
     }
-    else if (equals > 0 && page.FindByName<object>(line[..equals]) is Picker picker)
+    else if (named is Picker picker)
     {
-        picker.SelectedIndex = picker.Items.IndexOf(line[(equals + 1)..]);
+        picker.SelectedIndex = picker.Items.IndexOf(value);
     }
     else
     {
@@ -45,19 +47,16 @@ static void Print()
     var page = TopPage();
     var background = page.BackgroundImageSource is FileImageSource image ? image.File : page.BackgroundColor?.ToArgbHex();
     Console.WriteLine($"== {page.GetType().Name}, background {background}");
-    foreach (var view in page.GetVisualTreeDescendants().OfType<View>().Where(v => v.IsVisible))
+    foreach (var view in page.GetVisualTreeDescendants().OfType<View>().Where(v => v.IsVisible && v is Button or Entry or Label or Picker))
     {
-        var shown = view switch
+        var style = (ITextStyle)view;
+        var text = view switch
         {
-            Button b => ($"Button {b.Text}", b.TextColor, b.FontFamily),
-            Entry e => ($"Entry {e.StyleId}: {e.Text}", e.TextColor, e.FontFamily),
-            Label l => ($"Label {l.Text}", l.TextColor, l.FontFamily),
-            Picker p => ($"Picker {p.StyleId}: {p.SelectedItem}", p.TextColor, p.FontFamily),
-            _ => default,
+            Button b => b.Text,
+            Entry e => e.Text,
+            Label l => l.Text,
+            _ => ((Picker)view).SelectedItem,
         };
-        if (shown.Item1 != null)
-        {
-            Console.WriteLine($"  {shown.Item1} (colour {shown.Item2?.ToArgbHex()}, font {shown.Item3})");
-        }
+        Console.WriteLine($"  {view.GetType().Name} {view.StyleId}: {text} (colour {style.TextColor?.ToArgbHex()}, font {style.Font.Family})");
     }
 }
