@@ -85,7 +85,7 @@ public partial class Camisa : ContentPage
         if (permissionsGranted)
         {
             // Runs only after storage permission is granted. If it is refused, nothing is captured
-            // or saved, and the success alert below is not shown.
+            // or saved, and neither the success alert nor the interstitial below is shown.
             byte[] imageBytes = await _screenshotService.CaptureScreenshotAsync();
             string fileName = $"screenshot_{DateTime.Now:yyyyMMdd_HHmmss}.jpg";
             await _screenshotService.SaveImageToGallery(imageBytes, fileName);
@@ -99,8 +99,8 @@ public partial class Camisa : ContentPage
         if (permissionsGranted)
         {
             await DisplayAlert("Sucesss", sucessMessage, "OK");
+            Plugin.MauiMTAdmob.CrossMauiMTAdmob.Current.ShowInterstitial();
         }
-        Plugin.MauiMTAdmob.CrossMauiMTAdmob.Current.ShowInterstitial();
     }
 
     /// <summary>
