@@ -192,8 +192,7 @@ namespace CamisaLiverpool
         {
             // Stores the item's display text, so renaming a picker item changes the value passed
             // to Camisa.
-            string selecionado = PickerFont.SelectedItem.ToString();
-            font = selecionado;
+            font = PickerFont.SelectedItem.ToString();
         }
     }
 }
