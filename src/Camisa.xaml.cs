@@ -154,120 +154,120 @@ public partial class Camisa : ContentPage
                 // null, falls to the club lettering for this season. 2019 and older ignore vFont.
                 if (font != null && font == "Premiere League")
                 {
-                    Entry_name.FontFamily = ("PL2024");
-                    Label_name.FontFamily = ("PL2024");
-                    Entry_nro.FontFamily = ("PL2024");
-                    Label_nro.FontFamily = ("PL2024");
+                    Entry_name.FontFamily = "PL2024";
+                    Label_name.FontFamily = "PL2024";
+                    Entry_nro.FontFamily = "PL2024";
+                    Label_nro.FontFamily = "PL2024";
                 }
                 else
                 {
-                    Entry_name.FontFamily = ("Liverpoll23");
-                    Label_name.FontFamily = ("Liverpoll23");
-                    Entry_nro.FontFamily = ("Liverpoll23");
-                    Label_nro.FontFamily = ("Liverpoll23");
+                    Entry_name.FontFamily = "Liverpoll23";
+                    Label_name.FontFamily = "Liverpoll23";
+                    Entry_nro.FontFamily = "Liverpoll23";
+                    Label_nro.FontFamily = "Liverpoll23";
                 }
                 break;
             case 2023:
                 if (font != null && font == "Premiere League")
                 {
-                    Entry_name.FontFamily = ("PL2024");
-                    Label_name.FontFamily = ("PL2024");
-                    Entry_nro.FontFamily = ("PL2024");
-                    Label_nro.FontFamily = ("PL2024");
+                    Entry_name.FontFamily = "PL2024";
+                    Label_name.FontFamily = "PL2024";
+                    Entry_nro.FontFamily = "PL2024";
+                    Label_nro.FontFamily = "PL2024";
                 }
                 else
                 {
-                    Entry_name.FontFamily = ("Liverpoll23");
-                    Label_name.FontFamily = ("Liverpoll23");
-                    Entry_nro.FontFamily = ("Liverpoll23");
-                    Label_nro.FontFamily = ("Liverpoll23");
+                    Entry_name.FontFamily = "Liverpoll23";
+                    Label_name.FontFamily = "Liverpoll23";
+                    Entry_nro.FontFamily = "Liverpoll23";
+                    Label_nro.FontFamily = "Liverpoll23";
                 }
                 break;
             case 2022:
                 if (font != null && font == "Premiere League")
                 {
-                    Entry_name.FontFamily = ("PL2024");
-                    Label_name.FontFamily = ("PL2024");
-                    Entry_nro.FontFamily = ("PL2024");
-                    Label_nro.FontFamily = ("PL2024");
+                    Entry_name.FontFamily = "PL2024";
+                    Label_name.FontFamily = "PL2024";
+                    Entry_nro.FontFamily = "PL2024";
+                    Label_nro.FontFamily = "PL2024";
                 }
                 else
                 {
-                    Entry_name.FontFamily = ("Liverpoll23");
-                    Label_name.FontFamily = ("Liverpoll23");
-                    Entry_nro.FontFamily = ("Liverpoll23");
-                    Label_nro.FontFamily = ("Liverpoll23");
+                    Entry_name.FontFamily = "Liverpoll23";
+                    Label_name.FontFamily = "Liverpoll23";
+                    Entry_nro.FontFamily = "Liverpoll23";
+                    Label_nro.FontFamily = "Liverpoll23";
                 }
                 break;
             case 2021:
                 if (font != null && font == "Premiere League")
                 {
-                    Entry_name.FontFamily = ("PL2024");
-                    Label_name.FontFamily = ("PL2024");
-                    Entry_nro.FontFamily = ("PL2024");
-                    Label_nro.FontFamily = ("PL2024");
+                    Entry_name.FontFamily = "PL2024";
+                    Label_name.FontFamily = "PL2024";
+                    Entry_nro.FontFamily = "PL2024";
+                    Label_nro.FontFamily = "PL2024";
                 }
                 else
                 {
-                    Entry_name.FontFamily = ("Liverpoll18");
-                    Label_name.FontFamily = ("Liverpoll18");
-                    Entry_nro.FontFamily = ("Liverpoll18");
-                    Label_nro.FontFamily = ("Liverpoll18");
+                    Entry_name.FontFamily = "Liverpoll18";
+                    Label_name.FontFamily = "Liverpoll18";
+                    Entry_nro.FontFamily = "Liverpoll18";
+                    Label_nro.FontFamily = "Liverpoll18";
                 }
                 break;
             case 2020:
                 if (font != null && font == "Premiere League")
                 {
-                    Entry_name.FontFamily = ("PL2024");
-                    Label_name.FontFamily = ("PL2024");
-                    Entry_nro.FontFamily = ("PL2024");
-                    Label_nro.FontFamily = ("PL2024");
+                    Entry_name.FontFamily = "PL2024";
+                    Label_name.FontFamily = "PL2024";
+                    Entry_nro.FontFamily = "PL2024";
+                    Label_nro.FontFamily = "PL2024";
                 }
                 else
                 {
-                    Entry_name.FontFamily = ("Liverpoll18");
-                    Label_name.FontFamily = ("Liverpoll18");
-                    Entry_nro.FontFamily = ("Liverpoll18");
-                    Label_nro.FontFamily = ("Liverpoll18");
+                    Entry_name.FontFamily = "Liverpoll18";
+                    Label_name.FontFamily = "Liverpoll18";
+                    Entry_nro.FontFamily = "Liverpoll18";
+                    Label_nro.FontFamily = "Liverpoll18";
                 }
                 break;
             case 2019:
-                Entry_name.FontFamily = ("PL2024");
-                Label_name.FontFamily = ("PL2024");
-                Entry_nro.FontFamily = ("PL2024");
-                Label_nro.FontFamily = ("PL2024");
+                Entry_name.FontFamily = "PL2024";
+                Label_name.FontFamily = "PL2024";
+                Entry_nro.FontFamily = "PL2024";
+                Label_nro.FontFamily = "PL2024";
                 break;
             // Seasons not listed keep the fonts set in the XAML.
             case 2004:
-                Entry_name.FontFamily = ("PLLion");
-                Label_name.FontFamily = ("PLLion");
-                Entry_nro.FontFamily = ("PLLion");
-                Label_nro.FontFamily = ("PLLion");
+                Entry_name.FontFamily = "PLLion";
+                Label_name.FontFamily = "PLLion";
+                Entry_nro.FontFamily = "PLLion";
+                Label_nro.FontFamily = "PLLion";
                 break;
             case 2000:
-                Entry_name.FontFamily = ("PLLion");
-                Label_name.FontFamily = ("PLLion");
-                Entry_nro.FontFamily = ("PLLion");
-                Label_nro.FontFamily = ("PLLion");
+                Entry_name.FontFamily = "PLLion";
+                Label_name.FontFamily = "PLLion";
+                Entry_nro.FontFamily = "PLLion";
+                Label_nro.FontFamily = "PLLion";
                 break;
             case 1994:
-                Entry_name.FontFamily = ("PLLion");
-                Label_name.FontFamily = ("PLLion");
-                Entry_nro.FontFamily = ("PLLion");
-                Label_nro.FontFamily = ("PLLion");
+                Entry_name.FontFamily = "PLLion";
+                Label_name.FontFamily = "PLLion";
+                Entry_nro.FontFamily = "PLLion";
+                Label_nro.FontFamily = "PLLion";
 
                 break;
             case 1989:
-                Entry_name.FontFamily = ("Liverpool90");
-                Label_name.FontFamily = ("Liverpool90");
-                Entry_nro.FontFamily = ("Liverpool90");
-                Label_nro.FontFamily = ("Liverpool90");
+                Entry_name.FontFamily = "Liverpool90";
+                Label_name.FontFamily = "Liverpool90";
+                Entry_nro.FontFamily = "Liverpool90";
+                Label_nro.FontFamily = "Liverpool90";
                 break;
             case 1983:
-                Entry_name.FontFamily = ("Liverpool90");
-                Label_name.FontFamily = ("Liverpool90");
-                Entry_nro.FontFamily = ("Liverpool90");
-                Label_nro.FontFamily = ("Liverpool90");
+                Entry_name.FontFamily = "Liverpool90";
+                Label_name.FontFamily = "Liverpool90";
+                Entry_nro.FontFamily = "Liverpool90";
+                Label_nro.FontFamily = "Liverpool90";
                 break;
         }
     }
